@@ -1,0 +1,58 @@
+// Stand-in for the Unity engine: only what AdManager and the example use.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+
+namespace UnityEngine {
+
+	public class RequireComponent : Attribute {
+		public Type type;
+		public RequireComponent(Type type) { this.type = type; }
+	}
+
+	public struct Vector2 {
+		public float x, y;
+		public Vector2(float x, float y) { this.x = x; this.y = y; }
+	}
+
+	public struct Rect {
+		public float x, y, width, height;
+		public Rect(float x, float y, float width, float height) { this.x = x; this.y = y; this.width = width; this.height = height; }
+	}
+
+	public static class Screen {
+		public static int width = 800, height = 600;
+	}
+
+	public class MonoBehaviour {
+		public GameObject gameObject;
+
+		public T GetComponent<T>() {
+			return gameObject.components.OfType<T>().FirstOrDefault();
+		}
+
+		public static void print(object message) {
+			Console.WriteLine(message);
+		}
+	}
+
+	public class GameObject {
+		internal List<MonoBehaviour> components = new List<MonoBehaviour>();
+
+		public void AddComponent(Type type) {
+			foreach (RequireComponent required in type.GetCustomAttributes<RequireComponent>()) {
+				AddComponent(required.type);
+			}
+			MonoBehaviour component = (MonoBehaviour)Activator.CreateInstance(type);
+			component.gameObject = this;
+			components.Add(component);
+		}
+
+		public void SendMessage(string methodName) {
+			foreach (MonoBehaviour component in components) {
+				component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(component, null);
+			}
+		}
+	}
+}
