@@ -1,4 +1,4 @@
-// The start: plays the Unity player's part for a scene object with AdManager on it.
+// Plays the Unity player's part for a scene object with AdManager on it.
 using UnityEngine;
 
 public static class Player {

@@ -18,6 +18,7 @@ public class AdManager : MonoBehaviour {
 
 
 	public static AdMobPlugin admob;
+	private System.Action adClosed, adFailedToLoad, adLeftApplication, adOpened, interstitialClosed, interstitialFailedToLoad, interstitialLeftApplication, interstitialOpened;
 
 
 	private void Start(){
@@ -38,31 +39,31 @@ public class AdManager : MonoBehaviour {
 	
 	private void OnEnable() {
 		// Add event observers
-		AdMobPlugin.AdClosed += () => {
+		AdMobPlugin.AdClosed += adClosed = () => {
 		};
 		
-		AdMobPlugin.AdFailedToLoad += () => {
+		AdMobPlugin.AdFailedToLoad += adFailedToLoad = () => {
 		};
 		
-		AdMobPlugin.AdLeftApplication += () => {
+		AdMobPlugin.AdLeftApplication += adLeftApplication = () => {
 			print("AdLeftApplication");
 		};
 		
-		AdMobPlugin.AdOpened += () => {
+		AdMobPlugin.AdOpened += adOpened = () => {
 			print("AdOpened");
 		};
 		
-		AdMobPlugin.InterstitialClosed += () => {
+		AdMobPlugin.InterstitialClosed += interstitialClosed = () => {
 		};
 		
-		AdMobPlugin.InterstitialFailedToLoad += () => {
+		AdMobPlugin.InterstitialFailedToLoad += interstitialFailedToLoad = () => {
 		};
 		
-		AdMobPlugin.InterstitialLeftApplication += () => {
+		AdMobPlugin.InterstitialLeftApplication += interstitialLeftApplication = () => {
 			print("InterstitialLeftApplication");
 		};
 		
-		AdMobPlugin.InterstitialOpened += () => {
+		AdMobPlugin.InterstitialOpened += interstitialOpened = () => {
 			print("InterstitialOpened");
 		};
 		
@@ -73,6 +74,14 @@ public class AdManager : MonoBehaviour {
 	
 	private void OnDisable() {
 		// Remove event observer
+		AdMobPlugin.AdClosed -= adClosed;
+		AdMobPlugin.AdFailedToLoad -= adFailedToLoad;
+		AdMobPlugin.AdLeftApplication -= adLeftApplication;
+		AdMobPlugin.AdOpened -= adOpened;
+		AdMobPlugin.InterstitialClosed -= interstitialClosed;
+		AdMobPlugin.InterstitialFailedToLoad -= interstitialFailedToLoad;
+		AdMobPlugin.InterstitialLeftApplication -= interstitialLeftApplication;
+		AdMobPlugin.InterstitialOpened -= interstitialOpened;
 		AdMobPlugin.AdLoaded -= HandleAdLoaded;
 		AdMobPlugin.InterstitialLoaded -= HandleInterstitialLoaded;
 	}

@@ -6,20 +6,13 @@ using System.Reflection;
 
 namespace UnityEngine {
 
-	public class RequireComponent : Attribute {
-		public Type type;
-		public RequireComponent(Type type) { this.type = type; }
+	public class RequireComponent(Type type) : Attribute {
+		public Type type = type;
 	}
 
-	public struct Vector2 {
-		public float x, y;
-		public Vector2(float x, float y) { this.x = x; this.y = y; }
-	}
+	public record struct Vector2(float x, float y);
 
-	public struct Rect {
-		public float x, y, width, height;
-		public Rect(float x, float y, float width, float height) { this.x = x; this.y = y; this.width = width; this.height = height; }
-	}
+	public record struct Rect(float x, float y, float width, float height);
 
 	public static class Screen {
 		public static int width = 800, height = 600;
@@ -38,7 +31,7 @@ namespace UnityEngine {
 	}
 
 	public class GameObject {
-		internal List<MonoBehaviour> components = new List<MonoBehaviour>();
+		internal List<MonoBehaviour> components = new();
 
 		public void AddComponent(Type type) {
 			foreach (RequireComponent required in type.GetCustomAttributes<RequireComponent>()) {

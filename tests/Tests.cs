@@ -1,39 +1,28 @@
-// Runs the example's Main and reads what it writes to the console.
+// Runs the example's Main and reads its console output.
 using System;
 using System.IO;
-using System.Linq;
 using Xunit;
 
 public class Tests {
 
-	private const string BANNER = "Banner YOUR_ADMOB_BANNER_UNIT_ID";
-	private const string INTERSTITIAL = "Interstitial YOUR_ADMOB_INTERSTITIAL_UNIT_ID";
+	private const string INTERSTITIAL = "Interstitial YOUR_ADMOB_INTERSTITIAL_UNIT_ID\nInterstitialOpened\n";
+	private const string START_UP = "Banner YOUR_ADMOB_BANNER_UNIT_ID\n" + INTERSTITIAL;
 
-	private static string Run(Action run) {
-		StringWriter console = new StringWriter();
+	private static string Run(params string[] calls) {
+		StringWriter console = new();
 		Console.SetOut(console);
-		run();
+		Player.Main(calls);
 		return console.ToString();
-	}
-
-	// Only the ads, the lines with a space: the logging lambdas pile up with every scene that ran.
-	private static string[] Ads(string output) {
-		return output.Split('\n').Where(line => line.Contains(' ')).ToArray();
 	}
 
 	[Fact]
 	public void StartUpShowsBannerThenInterstitialAndNoneOnceDisabled() {
-		string output = Run(() => {
-			Player.Main(new string[0]);
-			AdManager.admob.RequestInterstitial();
-		});
-		Assert.Equal(new[] { BANNER, INTERSTITIAL }, Ads(output));
-		Assert.Contains("InterstitialOpened", output);
+		Run();
+		Assert.Equal(START_UP, Run());
 	}
 
 	[Fact]
 	public void ShowUnityAdPlaysOneVideoThenInterstitialAndShowAdMobAdShowsInterstitial() {
-		string output = Run(() => Player.Main(new[] { "showUnityAd", "showUnityAd", "showAdMobAd" }));
-		Assert.Equal(new[] { BANNER, INTERSTITIAL, "Unity Ads video for YOUR_UNITY_ADS_GAME_ID", INTERSTITIAL, INTERSTITIAL }, Ads(output));
+		Assert.Equal(START_UP + "Unity Ads video for YOUR_UNITY_ADS_GAME_ID\n" + INTERSTITIAL + INTERSTITIAL, Run("showUnityAd", "showUnityAd", "showAdMobAd"));
 	}
 }
